@@ -1,5 +1,6 @@
 // Stand-in for the Unity 4 engine, which can't be had here (see README): only the members that src/
 // and the player call, doing the engine's plain work. Named clips whose time runs.
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -19,7 +20,7 @@ namespace UnityEngine
 		internal bool enabled;
 	}
 
-	public class Animation : Component
+	public class Animation : Component, IEnumerable
 	{
 		/// <summary>The default clip, which starts by itself when the object starts or is activated again.</summary>
 		public AnimationClip clip;
@@ -69,6 +70,12 @@ namespace UnityEngine
 		public bool IsPlaying(string name)
 		{
 			return this[name] != null && this[name].enabled;
+		}
+
+		/// <summary>Each clip's state.</summary>
+		public IEnumerator GetEnumerator()
+		{
+			return estados.Values.GetEnumerator();
 		}
 
 		internal void ArrancaSola()
