@@ -16,12 +16,14 @@ public class ClickNinaBosque : MonoBehaviour
 	
 	public GameObject Particulas;
 	
-	float contador;
+	// Shared by every copy, so that the sack grows on the screen's first four taps only.
+	static float contador;
 	
 	// Use this for initialization
 	void Start () 
 	{
 		interfaz = objetoInterfaz.GetComponent<InterfazTL2>();
+		contador = 0;
 	}
 	
 	void OnMouseDown()
