@@ -33,14 +33,18 @@ public class BosqueCasaTests
 	}
 
 	[Fact]
-	public void ElSacoCreceSoloConLosCuatroPrimerosToques()
+	public void CadaColliderCuentaSuFilaYElSacoCreceSoloConLosCuatroPrimerosToques()
 	{
 		Jugador bosque = new Jugador("bosque");
+		bosque.Ejecuta("lamina T1L2");
 		bosque.Ejecuta("toca ColliderPalmera");
 		bosque.Ejecuta("toca ColliderHierba1");
 		bosque.Ejecuta("toca ColliderLazos");
 		Assert.Contains("Saco: scale (5, 3.5, 3.5)", bosque.Ejecuta("toca ColliderBoton1"));
-		Assert.DoesNotContain("Saco:", bosque.Ejecuta("toca ColliderCremallera"));
+		bosque.Ejecuta("toca ColliderBoton2");
+		string salida = bosque.Ejecuta("toca ColliderCremallera");
+		Assert.DoesNotContain("Saco:", salida);
+		Assert.Equal(new[] { "1", "2", "1", "0", "1" }, Filas(salida).Select(f => f.Split('/')[0]));
 	}
 
 	[Fact]
