@@ -37,12 +37,13 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+
 		public Vector3 normalized
 		{
 			get
 			{
-				float largo = (float)Math.Sqrt(x * x + y * y + z * z);
-				return largo < 1e-5f ? new Vector3() : this * (1 / largo);
+				return magnitude < 1e-5f ? new Vector3() : this * (1 / magnitude);
 			}
 		}
 
@@ -68,8 +69,7 @@ namespace UnityEngine
 
 		public static float Distance(Vector3 a, Vector3 b)
 		{
-			Vector3 d = a - b;
-			return (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+			return (a - b).magnitude;
 		}
 
 		public override string ToString()

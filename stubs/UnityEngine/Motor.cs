@@ -107,10 +107,14 @@ namespace UnityEngine
 		{
 			foreach (GameObject cuerpo in objetos)
 			{
+				if (cuerpo.rigidbody == null || !cuerpo.activeSelf)
+				{
+					continue;
+				}
 				foreach (GameObject disparador in objetos)
 				{
 					Collider collider = disparador.GetComponent<Collider>();
-					if (cuerpo.rigidbody == null || collider == null || !collider.isTrigger || !cuerpo.activeSelf || !disparador.activeSelf)
+					if (collider == null || !collider.isTrigger || !disparador.activeSelf)
 					{
 						continue;
 					}
