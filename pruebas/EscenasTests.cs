@@ -56,13 +56,12 @@ public class EscenasTests
 	}
 
 	[Fact]
-	public void PasadaLaCuartaEtapaLaPlantaNoCreceMas()
+	public void TrasLaCuartaEtapaLaPlantaVuelveACrecer()
 	{
-		SpritesRandom.contadorPlanta = 4;
+		SpritesRandom.contadorPlanta = 3;
 		Jugador planta = new Jugador("planta");
-		string salida = planta.Ejecuta("toca botones_06");
-		Assert.Contains("botones_06: sprite botones_05", salida);
-		Assert.DoesNotContain("Planta:", salida);
+		Assert.Contains("Planta: clip CrecimientoPlanta4 playing", planta.Ejecuta("toca botones_06"));
+		Assert.Contains("Planta: clip CrecimientoPlanta2 playing", planta.Ejecuta("toca botones_08"));
 	}
 
 	[Fact]

@@ -43,9 +43,9 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				// This is checked right after Play, so the reset to 1 happens only if
-				// CrecimientoPlanta4 is not playing. Counts above 4 play nothing.
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				// Once CrecimientoPlanta4 has started, the count goes back to 1, so the next
+				// counted click plays CrecimientoPlanta2 again.
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}
@@ -66,7 +66,7 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}
@@ -86,7 +86,7 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}
@@ -106,7 +106,7 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}
@@ -126,7 +126,7 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}
@@ -146,7 +146,7 @@ public class Iconomalbien: MonoBehaviour {
 			if(SpritesRandom.contadorPlanta==4)
 			{
 				padre.animation.Play("CrecimientoPlanta4");
-				if(!padre.animation.IsPlaying("CrecimientoPlanta4"))
+				if(padre.animation.IsPlaying("CrecimientoPlanta4"))
 				{
 					SpritesRandom.contadorPlanta=1;
 				}

@@ -19,6 +19,9 @@ public class InterfaceInstrucciones : MonoBehaviour {
 	
 	void OnGUI() {
 
+		// OnGUI runs for each event of a frame; the slide steps only in the one Repaint pass.
+		float paso = Event.current.type == EventType.Repaint ? Time.deltaTime : 0;
+
 		// Background height is 1.77 times the width, bottom-aligned, so any overflow is cut off at
 		// the top.
 		GUI.DrawTexture(new Rect(0, Globales.alto-Globales.ancho*1.77f, Globales.ancho, Globales.ancho*1.77f), fondo);
@@ -68,10 +71,10 @@ public class InterfaceInstrucciones : MonoBehaviour {
 		if(pasandoPagina == 1) {
 			// Old page slides toward -1 (off left) at rate vPagina; new page eases from its start
 			// offset to 0, and the transition ends once it is within 0.01.
-			moverX = Mathf.Lerp(moverX, -1, vPagina * Time.deltaTime);
+			moverX = Mathf.Lerp(moverX, -1, vPagina * paso);
 			// pagina was already incremented, so pagina-1 is the page leaving.
 			GUI.DrawTexture(new Rect((0.1f+moverX)*Globales.ancho, 0.12f*Globales.alto, 0.8f*Globales.ancho, 0.8f*Globales.ancho*1.1054f), paginas[pagina-1]);
-			nuevoMoverX = Mathf.Lerp(nuevoMoverX, 0, 1.9f * Time.deltaTime);
+			nuevoMoverX = Mathf.Lerp(nuevoMoverX, 0, 1.9f * paso);
 			GUI.DrawTexture(new Rect((0.1f+nuevoMoverX)*Globales.ancho, 0.12f*Globales.alto, 0.8f*Globales.ancho, 0.8f*Globales.ancho*1.1054f), paginas[pagina]);
 			if( Mathf.Abs(nuevoMoverX) < 0.01f) {
 				pasandoPagina = 0;
@@ -80,9 +83,9 @@ public class InterfaceInstrucciones : MonoBehaviour {
 		}
 		
 		if(pasandoPagina == -1) {
-			moverX = Mathf.Lerp(moverX, 1, vPagina * Time.deltaTime);
+			moverX = Mathf.Lerp(moverX, 1, vPagina * paso);
 			GUI.DrawTexture(new Rect((0.1f+moverX)*Globales.ancho, 0.12f*Globales.alto, 0.8f*Globales.ancho, 0.8f*Globales.ancho*1.1054f), paginas[pagina+1]);
-			nuevoMoverX = Mathf.Lerp(nuevoMoverX, 0, 1.9f * Time.deltaTime);
+			nuevoMoverX = Mathf.Lerp(nuevoMoverX, 0, 1.9f * paso);
 			GUI.DrawTexture(new Rect((0.1f+nuevoMoverX)*Globales.ancho, 0.12f*Globales.alto, 0.8f*Globales.ancho, 0.8f*Globales.ancho*1.1054f), paginas[pagina]);
 			if( Mathf.Abs(nuevoMoverX) < 0.01f) {
 				pasandoPagina = 0;
@@ -115,8 +118,8 @@ public class InterfaceInstrucciones : MonoBehaviour {
 		if (Input.touchCount > 0) {
 			if (Input.GetTouch(0).phase == TouchPhase.Moved) {
 				// Rescales the touch delta by frame time over touch time so drag speed matches the
-				// frame rate; a zero touch deltaTime would divide by zero.
-				Vector2 delta = Input.GetTouch(0).deltaPosition * (Time.deltaTime / Input.GetTouch(0).deltaTime);
+				// frame rate; a touch that reports no time keeps its delta as it is.
+				Vector2 delta = Input.GetTouch(0).deltaPosition * (Input.GetTouch(0).deltaTime > 0 ? Time.deltaTime / Input.GetTouch(0).deltaTime : 1);
 
 				if(delta.x > 0 && pagina > 0) {
 					moverX = moverX + delta.x/Globales.ancho;

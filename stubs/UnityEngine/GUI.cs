@@ -24,17 +24,29 @@ namespace UnityEngine
 		public GUIStyle[] customStyles;
 	}
 
+	public enum EventType { MouseUp, Repaint, Layout }
+
+	/// <summary>The event that the OnGUI pass running now handles; the Motor sets it.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		public static GUISkin skin = new GUISkin();
-		/// <summary>What the last frame drew: each texture's name or button's text (and style), with its rect.</summary>
+		/// <summary>What the last frame's Repaint pass drew: each texture's name or button's text (and style), with its rect.</summary>
 		public static readonly List<string> dibujado = new List<string>();
 		/// <summary>The frame's click, until a button takes it.</summary>
 		internal static Vector2? clic;
 
 		public static void DrawTexture(Rect position, Texture2D image)
 		{
-			dibujado.Add(image.name + " " + position);
+			if (Event.current.type == EventType.Repaint)
+			{
+				dibujado.Add(image.name + " " + position);
+			}
 		}
 
 		public static bool Button(Rect position, Texture2D image, GUIStyle style)
@@ -42,14 +54,14 @@ namespace UnityEngine
 			return Button(position, image.name, style);
 		}
 
-		/// <summary>True for the first button drawn in the frame whose rect holds the frame's click.</summary>
+		/// <summary>True in the MouseUp pass for the first button whose rect holds the frame's click.</summary>
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
-			if (text != "")
+			if (text != "" && Event.current.type == EventType.Repaint)
 			{
 				dibujado.Add(text + (style.name == "" ? "" : " [" + style.name + "]") + " " + position);
 			}
-			if (clic.HasValue && position.Contains(clic.Value))
+			if (Event.current.type == EventType.MouseUp && clic.HasValue && position.Contains(clic.Value))
 			{
 				clic = null;
 				return true;

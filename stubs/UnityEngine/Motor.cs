@@ -88,12 +88,18 @@ namespace UnityEngine
 				}
 			}
 			Disparadores(objetos);
+			// OnGUI runs once for each event of the frame: the layout, a click's MouseUp, the repaint.
 			GUI.dibujado.Clear();
-			foreach (GameObject g in objetos)
+			EventType[] eventos = GUI.clic.HasValue ? new[] { EventType.Layout, EventType.MouseUp, EventType.Repaint } : new[] { EventType.Layout, EventType.Repaint };
+			foreach (EventType tipo in eventos)
 			{
-				if (g.iniciado)
+				Event.current.type = tipo;
+				foreach (GameObject g in objetos)
 				{
-					g.SendMessage("OnGUI");
+					if (g.iniciado)
+					{
+						g.SendMessage("OnGUI");
+					}
 				}
 			}
 			GUI.clic = null;
