@@ -1,6 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
-using Random = System.Random;
 
 
 /// <summary>
@@ -15,12 +13,8 @@ public class Iconomalbien: MonoBehaviour {
 		sprite= this.gameObject.GetComponent<UISprite>();
 	}
 
-	static Dictionary<string,int> bc;
-
 	void OnClick()
 	{
-		string actualSprite=sprite.spriteName;
-
 		// Unlisted names, including already flipped ones, match no case, so clicking again changes
 		// nothing.
 		switch(sprite.spriteName){
