@@ -6,7 +6,7 @@ public class RaycastLaberinto : MonoBehaviour
 	/// The walk target starts at objetoInicial so the character holds its place before the first
 	/// tap.
 	/// </summary>
-	Vector3 nina;
+	Vector3 destino;
 	float alturaInicial;
 	
 	public Camera camara;
@@ -34,14 +34,14 @@ public class RaycastLaberinto : MonoBehaviour
 		// This keeps collisions from spinning the walker.
 		rigidbody.freezeRotation = true;
 		
-		nina = objetoInicial.transform.position;
+		destino = objetoInicial.transform.position;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		// The target is kept at the starting height so LookAt stays level.
-		nina.y = alturaInicial;
+		destino.y = alturaInicial;
 		
 		if (Input.GetMouseButtonDown(0))
 		{
@@ -55,7 +55,7 @@ public class RaycastLaberinto : MonoBehaviour
 				{
 					antonia.animation.Play("andar");
 					
-					nina = hit.point;
+					destino = hit.point;
 					
 					pulsado = true;
 				}
@@ -66,9 +66,9 @@ public class RaycastLaberinto : MonoBehaviour
 		{
 			// The walker counts as arrived within 2 units. It moves velocidad units along its
 			// forward axis on each frame.
-			if( Vector3.Distance( transform.position, nina ) >= 2 )
+			if( Vector3.Distance( transform.position, destino ) >= 2 )
 			{
-				transform.LookAt( nina );
+				transform.LookAt( destino );
 				transform.Translate(0,0,velocidad);	
 			}
 			else
