@@ -5,7 +5,7 @@ public class AnimaBaul : MonoBehaviour
 	public Texture2D Textura;
 	public GameObject baulPadre;
 	public GameObject nina;
-	bool quitar;
+	bool mostrar;
 	
 	// Use this for initialization
 	void Start () 
@@ -20,12 +20,12 @@ public class AnimaBaul : MonoBehaviour
 		// The overlay appears once the walk clip is 0.7 s in. It is cleared when tracking is lost.
 		if( nina.animation["Nina Andar"].time > 0.7f )
 		{
-			quitar = true;
+			mostrar = true;
 		}
 		
 		if( Globales.activado == false )
 		{
-			quitar = false;
+			mostrar = false;
 		}
 	}
 
@@ -37,7 +37,7 @@ public class AnimaBaul : MonoBehaviour
 	
 	void OnGUI()
 	{
-		if( quitar == true && Globales.activado == true )
+		if( mostrar == true && Globales.activado == true )
 		{
 			// The panel is 0.8 of the screen height tall with width 1.35 times that, centred. At
 			// height 800 it is 1080×640.
@@ -45,7 +45,7 @@ public class AnimaBaul : MonoBehaviour
 		
 			if( GUI.Button(new Rect( Globales.ancho/2 - (Globales.alto *0.4f)*1.35f, Globales.alto /2 - (Globales.alto *0.4f), ( Globales.alto *0.8f )*1.35f, Globales.alto*0.8f ), string.Empty, GUIStyle.none ))
 			{
-				quitar = false;
+				mostrar = false;
 			}
 		}
 	}
