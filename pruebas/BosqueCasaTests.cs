@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Jobs 6 to 9: the forest's collecting and tally, its interface and sparkles; the girl and grandmother.
+// The forest's collecting and tally, its interface and sparkles; the girl and grandmother.
 public class BosqueCasaTests
 {
 	/// <summary>The tally's five rows in the output, as "n/N [style]".</summary>

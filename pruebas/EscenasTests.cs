@@ -3,7 +3,7 @@ using Xunit;
 // The scripts share the engine's scene and their own statics, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Jobs 10 to 14: the chest room, the plant, the body, the maze and its boxes.
+// The chest room, the plant, the body, the maze and its boxes.
 public class EscenasTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 5: menu, loading, instructions, title objects, books.
+// The menu, loading, instructions, title objects, books.
 public class MenusTests
 {
 	[Fact]
